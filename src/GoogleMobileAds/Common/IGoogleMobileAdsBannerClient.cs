@@ -1,0 +1,20 @@
+namespace GoogleMobileAds.Common
+{
+    using GoogleMobileAds.Api;
+
+    /// <summary>
+    /// Platform-specific banner operations; a view is created before it is loaded, shown or hidden.
+    /// </summary>
+    internal interface IGoogleMobileAdsBannerClient
+    {
+        void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+
+        void LoadAd(AdRequest request);
+
+        void ShowBannerView();
+
+        void HideBannerView();
+
+        void DestroyBannerView();
+    }
+}
