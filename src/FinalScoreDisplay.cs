@@ -18,10 +18,8 @@ public class FinalScoreDisplay : MonoBehaviour {
 		audio.PlayOneShot(buttonSound);
 	}
 	void HandleRateItPlayerPreferences () {
-		// On the first run the counter starts at 1 and is then raised to 2 below, so a first run
-		// counts as two.
 		if (!PlayerPrefs.HasKey ("noOfTimesPlayed")) {
-			PlayerPrefs.SetInt("noOfTimesPlayed", 1);
+			PlayerPrefs.SetInt("noOfTimesPlayed", 0);
 		}
 		if (PlayerPrefs.HasKey("noOfTimesPlayed")) {
 			int temp = PlayerPrefs.GetInt("noOfTimesPlayed");
@@ -78,14 +76,12 @@ public class FinalScoreDisplay : MonoBehaviour {
         //round to two digits
 		aspectRatio = System.Math.Round(aspectRatio, 2);
 		
-		// A width of exactly 400 matches neither of the first two tests and gets the largest size,
-		// 90.
 		if (Screen.width < 400f) {
 			scoreText.fontSize = 35;
 			distanceGUI.fontSize = 35;
 			coinScoreGUI.fontSize = 35;	
 		}
-		else if (Screen.width > 400f && Screen.width < 800f) {
+		else if (Screen.width >= 400f && Screen.width < 800f) {
 			scoreText.fontSize = 50;
 			distanceGUI.fontSize = 50;
 			coinScoreGUI.fontSize = 50;				

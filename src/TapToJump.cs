@@ -97,12 +97,10 @@ public class TapToJump : MonoBehaviour {
 	
 	void HandleFontSize(){
 		
-		// A width of exactly 400 fails both the first and second tests and gets the largest size,
-		// 90.
 		if (Screen.width < 400){
 			coinScoreGUI.fontSize = 35;
 			starScoreGUI.fontSize = 35;
-		}else if(Screen.width > 400 && Screen.width < 800){
+		}else if(Screen.width >= 400 && Screen.width < 800){
 			coinScoreGUI.fontSize = 50;
 			starScoreGUI.fontSize = 50;
 		}else{
