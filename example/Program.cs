@@ -8,6 +8,7 @@ public static class Program {
 	static TapToJump player;
 	static GameObject[] words;
 	static Rigidbody2D cart;
+	static GameObject planet, moon;
 	static float start;
 
 	static void Main () {
@@ -26,20 +27,9 @@ public static class Program {
 		Console.WriteLine("== Game");
 		Application.LoadLevel("GameScene");
 		BuildGame();
-		GameObject planet = new GameObject("Planet");
-		planet.transform.position = new Vector3(-20, -20, 0);
-		planet.AddComponent<Rigidbody2D>().isKinematic = true;
-		planet.rigidbody2D.mass = 5;
-		planet.AddComponent<Collider2D>();
-		planet.AddComponent<Gravity>();
-		GameObject moon = new GameObject("Moon");
-		moon.transform.position = new Vector3(-18, -20, 0);
-		moon.AddComponent<Rigidbody2D>().gravityScale = 0;
-		moon.AddComponent<Collider2D>();
-		planet.SetActive(false);
-
 		start = Time.time;
 		Play(1.5f);
+		// Gravity prints a line for each body it pulls in each frame, so the planet is on briefly.
 		planet.SetActive(true);
 		Engine.Run(0.1f);
 		planet.SetActive(false);
@@ -57,8 +47,9 @@ public static class Program {
 		Until("bounced on the catapult", () => player.rigidbody2D.velocity.y > 13);
 		Hold("d", 0.5f, "\"d\" held past the right edge");
 		Until("hit the enemy", () => player.dead);
-		Engine.Run(1.02f);
-		Console.WriteLine("level loaded: " + Application.loadedLevelName);
+		float death = Time.time;
+		for (int frame = 0; frame < 100 && Application.loadedLevelName != "GameOverScene"; frame++) Engine.Run(Time.deltaTime);
+		Console.WriteLine(Application.loadedLevelName + " loaded " + (Time.time - death).ToString("F2") + " s after the death");
 
 		for (int game = 1; game <= 5; game++) {
 			Console.WriteLine("== Game over, game " + game);
@@ -97,6 +88,17 @@ public static class Program {
 		CartMover mover = cartObject.AddComponent<CartMover>();
 		mover.velocityX = 50;
 		mover.duration = 1;
+		planet = new GameObject("Planet");
+		planet.transform.position = new Vector3(-20, -20, 0);
+		planet.AddComponent<Rigidbody2D>().isKinematic = true;
+		planet.rigidbody2D.mass = 5;
+		planet.AddComponent<Collider2D>();
+		planet.AddComponent<Gravity>();
+		planet.SetActive(false);
+		moon = new GameObject("Moon");
+		moon.transform.position = new Vector3(-18, -20, 0);
+		moon.AddComponent<Rigidbody2D>().gravityScale = 0;
+		moon.AddComponent<Collider2D>();
 	}
 
 	static void Hold (string key, float seconds, string what) {
