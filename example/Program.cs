@@ -1,6 +1,5 @@
 // The host's run: the main menu, one game and five game-over screens, one after another.
 using System;
-using System.Linq;
 using UnityEngine;
 
 public static class Program {
@@ -64,15 +63,7 @@ public static class Program {
 	static void BuildGame () {
 		Scenes.GameCamera();
 		player = Scenes.Player(6);
-		GetSetGo countdown = new GameObject("GetSetGo").AddComponent<GetSetGo>();
-		words = new[] { "Ready", "For", "Fun", "Go" }.Select(word => new GameObject(word)).ToArray();
-		countdown.Ready = words[0];
-		countdown.For = words[1];
-		countdown.Fun = words[2];
-		countdown.Go = words[3];
-		countdown.readyForFunDuration = 1;
-		countdown.interval = 1;
-		countdown.GoDisplayTime = 1;
+		words = Scenes.Countdown();
 		string[] pickups = { "RedStar", "VioletStar", "BlueGem", "Coin" };
 		for (int i = 0; i < pickups.Length; i++)
 			Scenes.Thing<UpwardsPropellerScript>(pickups[i], 0, 17 + 3 * i).velocity = 10;
@@ -82,23 +73,12 @@ public static class Program {
 		Scenes.Thing<Trampoline>("Trampoline", 0, 22).velocity = 8;
 		Scenes.Thing<Trampoline>("Catapult", 2.5f, 19.5f).velocity = 14;
 		Scenes.Thing<EnemyMover>("Enemy", -3.6f, 20);
-		GameObject cartObject = new GameObject("Cart");
-		cart = cartObject.AddComponent<Rigidbody2D>();
-		cart.gravityScale = 0;
-		CartMover mover = cartObject.AddComponent<CartMover>();
-		mover.velocityX = 50;
-		mover.duration = 1;
-		planet = new GameObject("Planet");
-		planet.transform.position = new Vector3(-20, -20, 0);
-		planet.AddComponent<Rigidbody2D>().isKinematic = true;
+		cart = Scenes.Cart().rigidbody2D;
+		planet = Scenes.Body("Planet", -20, -20).gameObject;
 		planet.rigidbody2D.mass = 5;
-		planet.AddComponent<Collider2D>();
 		planet.AddComponent<Gravity>();
 		planet.SetActive(false);
-		moon = new GameObject("Moon");
-		moon.transform.position = new Vector3(-18, -20, 0);
-		moon.AddComponent<Rigidbody2D>().gravityScale = 0;
-		moon.AddComponent<Collider2D>();
+		moon = Scenes.Body("Moon", -18, -20).gameObject;
 	}
 
 	static void Hold (string key, float seconds, string what) {
@@ -124,7 +104,7 @@ public static class Program {
 	static void Print (string what) {
 		Console.WriteLine("t=" + (Time.time - start).ToString("F2") + " " + what + " player " + player.transform.position + " velocity " + player.rigidbody2D.velocity.y.ToString("F1")
 			+ " coins " + player.coinScoreGUI.text + " stars " + player.starScoreGUI.text + " distance " + player.distance
-			+ " words " + string.Join(",", words.Where(w => Engine.scene.Contains(w) && w.activeSelf).Select(w => w.name)) + " cart " + cart.velocity.x.ToString("F1"));
+			+ " words " + Scenes.Shown(words) + " cart " + cart.velocity.x.ToString("F1"));
 	}
 
 	static void PrintMusic (string what, SoundControllerScript button) {

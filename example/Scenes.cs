@@ -53,6 +53,43 @@ public static class Scenes {
 		return thing.AddComponent<T>();
 	}
 
+	// The countdown with one second for each word; returns Ready, For, Fun and Go.
+	public static GameObject[] Countdown () {
+		GetSetGo countdown = new GameObject("GetSetGo").AddComponent<GetSetGo>();
+		GameObject[] words = new[] { "Ready", "For", "Fun", "Go" }.Select(word => new GameObject(word)).ToArray();
+		countdown.Ready = words[0];
+		countdown.For = words[1];
+		countdown.Fun = words[2];
+		countdown.Go = words[3];
+		countdown.readyForFunDuration = 1;
+		countdown.interval = 1;
+		countdown.GoDisplayTime = 1;
+		return words;
+	}
+
+	public static string Shown (GameObject[] words) {
+		return string.Join(",", words.Where(w => Engine.scene.Contains(w) && w.activeSelf).Select(w => w.name));
+	}
+
+	public static CartMover Cart () {
+		GameObject cart = new GameObject("Cart");
+		cart.AddComponent<Rigidbody2D>().gravityScale = 0;
+		CartMover mover = cart.AddComponent<CartMover>();
+		mover.velocityX = 50;
+		mover.duration = 1;
+		return mover;
+	}
+
+	// A body floating in space, with a circle collider, at (x, y).
+	public static Rigidbody2D Body (string name, float x, float y) {
+		GameObject body = new GameObject(name);
+		body.transform.position = new Vector3(x, y, 0);
+		body.AddComponent<Collider2D>();
+		Rigidbody2D rigidbody = body.AddComponent<Rigidbody2D>();
+		rigidbody.gravityScale = 0;
+		return rigidbody;
+	}
+
 	public static ParticleSystem Effect (string tag) {
 		return new GameObject(tag) { tag = tag }.AddComponent<ParticleSystem>();
 	}

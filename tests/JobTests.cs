@@ -7,16 +7,11 @@ public class JobTests : SceneTest {
 
 	[Fact]
 	public void CountdownShowsEachWordThenGo () {
-		GetSetGo countdown = new GameObject("GetSetGo").AddComponent<GetSetGo>();
-		GameObject[] words = { countdown.Ready = new GameObject("Ready"), countdown.For = new GameObject("For"),
-			countdown.Fun = new GameObject("Fun"), countdown.Go = new GameObject("Go") };
-		countdown.readyForFunDuration = 1;
-		countdown.interval = 1;
-		countdown.GoDisplayTime = 1;
+		GameObject[] words = Scenes.Countdown();
 		string shown = "";
 		Engine.Run(Time.deltaTime);
 		for (int second = 0; second < 6; second++) {
-			shown += "|" + string.Join(",", words.Where(w => Engine.scene.Contains(w) && w.activeSelf).Select(w => w.name));
+			shown += "|" + Scenes.Shown(words);
 			Engine.Run(1);
 		}
 		Assert.Equal("||Ready|Ready,For|Ready,For,Fun|Go|", shown);
@@ -143,30 +138,21 @@ public class JobTests : SceneTest {
 
 	[Fact]
 	public void CartTurnsEveryDuration () {
-		GameObject cart = new GameObject("Cart");
-		cart.AddComponent<Rigidbody2D>().gravityScale = 0;
-		CartMover mover = cart.AddComponent<CartMover>();
-		mover.velocityX = 50;
-		mover.duration = 1;
+		Rigidbody2D cart = Scenes.Cart().rigidbody2D;
 		Engine.Run(0.5f);
-		Assert.Equal(-1f, cart.rigidbody2D.velocity.x);
+		Assert.Equal(-1f, cart.velocity.x);
 		Engine.Run(1);
-		Assert.Equal(1f, cart.rigidbody2D.velocity.x);
+		Assert.Equal(1f, cart.velocity.x);
 	}
 
 	[Fact]
 	public void GravityPullsOtherBodiesOnly () {
-		GameObject planet = new GameObject("Planet");
-		planet.AddComponent<Rigidbody2D>().gravityScale = 0;
-		planet.AddComponent<Collider2D>();
-		planet.AddComponent<Gravity>();
-		GameObject moon = new GameObject("Moon");
-		moon.transform.position = new Vector3(2, 0, 0);
-		moon.AddComponent<Rigidbody2D>().gravityScale = 0;
-		moon.AddComponent<Collider2D>();
+		Rigidbody2D planet = Scenes.Body("Planet", 0, 0);
+		planet.gameObject.AddComponent<Gravity>();
+		Rigidbody2D moon = Scenes.Body("Moon", 2, 0);
 		Engine.Run(0.1f);
-		Assert.True(moon.rigidbody2D.velocity.x < -0.02f);
-		Assert.Equal(0f, planet.rigidbody2D.velocity.x);
+		Assert.True(moon.velocity.x < -0.02f);
+		Assert.Equal(0f, planet.velocity.x);
 	}
 
 	[Fact]
