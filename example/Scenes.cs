@@ -75,7 +75,7 @@ public static class Scenes {
 		GameObject cart = new GameObject("Cart");
 		cart.AddComponent<Rigidbody2D>().gravityScale = 0;
 		CartMover mover = cart.AddComponent<CartMover>();
-		mover.velocityX = 50;
+		mover.velocityX = 1;
 		mover.duration = 1;
 		return mover;
 	}

@@ -16,7 +16,7 @@ public class CartMover : MonoBehaviour {
 	}
 	
 	void Update () {
-		rigidbody2D.velocity = new Vector2(velocityX * Time.deltaTime, 0);
+		rigidbody2D.velocity = new Vector2(velocityX, 0);
 		
 		rigidbody2D.angularVelocity = velocityX;
 	}

@@ -64,6 +64,7 @@ public class FinalScoreDisplay : MonoBehaviour {
 	void DeactivateGUI () {
 		scoreText.enabled = false;
 		distanceGUI.enabled = false;
+		coinScoreGUI.enabled = false;
 	}
 	public void ActivateGUI () {
 		scoreText.enabled = true;

@@ -141,6 +141,7 @@ public class JobTests : SceneTest {
 		Rigidbody2D cart = Scenes.Cart().rigidbody2D;
 		Engine.Run(0.5f);
 		Assert.Equal(-1f, cart.velocity.x);
+		Assert.Equal(-0.5f, cart.transform.position.x, 1);
 		Engine.Run(1);
 		Assert.Equal(1f, cart.velocity.x);
 	}
