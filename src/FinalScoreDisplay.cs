@@ -22,13 +22,13 @@ public class FinalScoreDisplay : MonoBehaviour {
 			PlayerPrefs.SetInt("noOfTimesPlayed", 0);
 		}
 		if (PlayerPrefs.HasKey("noOfTimesPlayed")) {
-			int temp = PlayerPrefs.GetInt("noOfTimesPlayed");
-			temp = temp + 1;
-			PlayerPrefs.SetInt("noOfTimesPlayed", temp);
+			int timesPlayed = PlayerPrefs.GetInt("noOfTimesPlayed");
+			timesPlayed = timesPlayed + 1;
+			PlayerPrefs.SetInt("noOfTimesPlayed", timesPlayed);
 			if (!PlayerPrefs.HasKey("mustNotShowRateIt") && !PlayerPrefs.HasKey("alreadyRated")) {
 				// With the count raised first, the prompt shows on plays 5, 10, 15 and so on,
 				// unless either opt-out key exists.
-				if (temp % 5 == 0) { // remind to rate every 5 games
+				if (timesPlayed % 5 == 0) { // remind to rate every 5 games
 					rateIt.SetActive (true);
 					DeactivateGUI ();
 				}

@@ -16,16 +16,16 @@ public class SoundControllerScript : MonoBehaviour {
 		if (PlayerPrefs.HasKey("music")){
 			int music = PlayerPrefs.GetInt("music");
 			
-			var script = GetComponent<Animator>();
+			var animator = GetComponent<Animator>();
 
 			if(music == 1 ){
-				script.SetBool("SoundOn", true);
-				script.SetBool("SoundOff", false);
+				animator.SetBool("SoundOn", true);
+				animator.SetBool("SoundOff", false);
 			}
 			if(music == 0){
 			
-				script.SetBool("SoundOn", false);
-				script.SetBool("SoundOff", true);
+				animator.SetBool("SoundOn", false);
+				animator.SetBool("SoundOff", true);
 			}
 		
 		}
@@ -38,9 +38,9 @@ public class SoundControllerScript : MonoBehaviour {
 			SoundAdjustment scriptSoundAdjustment =  Camera.main.GetComponent<SoundAdjustment>();
 			scriptSoundAdjustment.adjustSound();
 			
-			var script = GetComponent<Animator>();
-			script.SetBool("SoundOn", true);
-			script.SetBool("SoundOff", false);
+			var animator = GetComponent<Animator>();
+			animator.SetBool("SoundOn", true);
+			animator.SetBool("SoundOff", false);
 			
 			Debug.Log("playerprefs not set in sfx");
 		}
@@ -63,37 +63,37 @@ public class SoundControllerScript : MonoBehaviour {
 						// The toggle happens on release, so a press plays the click sound once and
 						// the state changes only when the finger lifts.
 						if( touch.phase == TouchPhase.Ended){
-							var script = GetComponent<Animator>();
+							var animator = GetComponent<Animator>();
 							
 							
 							if (PlayerPrefs.HasKey("music")){
 							int music = PlayerPrefs.GetInt("music");
 							if(music == 1 ){
 								PlayerPrefs.SetInt("music",0);
-								script.SetBool("SoundOn", false);
-								script.SetBool("SoundOff", true);
+								animator.SetBool("SoundOn", false);
+								animator.SetBool("SoundOff", true);
 								
 							}
 							// Reached after the branch above has already written 0, but music
 							// still holds the value read before, so only one branch runs per tap.
 							if(music == 0){
 								PlayerPrefs.SetInt("music",1);
-								script.SetBool("SoundOn", true);
-								script.SetBool("SoundOff", false);
+								animator.SetBool("SoundOn", true);
+								animator.SetBool("SoundOff", false);
 							}
 						
 							}
 							
 							if (!PlayerPrefs.HasKey("music")){
 								PlayerPrefs.SetInt("music",0);
-								script.SetBool("SoundOn", true);
-								script.SetBool("SoundOff", false);
+								animator.SetBool("SoundOn", true);
+								animator.SetBool("SoundOff", false);
 							}	
 							
 							
 							// Runs after every toggle so audio follows the value just written.
-							SoundAdjustment script2 =  Camera.main.GetComponent<SoundAdjustment>();
-							script2.adjustSound();
+							SoundAdjustment scriptSoundAdjustment =  Camera.main.GetComponent<SoundAdjustment>();
+							scriptSoundAdjustment.adjustSound();
 						}
 					}
 		}	

@@ -39,8 +39,8 @@ public class Trampoline : MonoBehaviour {
 			// Only a falling player bounces, so passing up through the trampoline does nothing.
 			if(other.rigidbody2D.velocity.y < 0){
 				
-				TapToJump scrpitTapToJump = other.gameObject.GetComponent<TapToJump>();
-				if (!scrpitTapToJump .dead){
+				TapToJump scriptTapToJump = other.gameObject.GetComponent<TapToJump>();
+				if (!scriptTapToJump.dead){
 					other.rigidbody2D.velocity = new Vector2(0, velocity);
 					
 					Animator playerAnimatorController = other.gameObject.GetComponent<Animator>();

@@ -85,9 +85,9 @@ public class UpwardsPropellerScript : MonoBehaviour {
 				
 				// The upper bound is exclusive, giving 1 to 19, so the voice plays about once in
 				// 19 pickups.
-				int randomChange = UnityEngine.Random.Range(1,20);
+				int randomChance = UnityEngine.Random.Range(1,20);
 				
-				if(randomChange == 5){
+				if(randomChance == 5){
 					scriptLVL.PlayCharacterVoice();
 				}
 				
