@@ -55,9 +55,6 @@ public class FinalScoreDisplay : MonoBehaviour {
 		// 163.
 		finalScore = (coinScore * 4) + starScore + distance;
 		scoreText.text = finalScore.ToString();		
-		
-		string strScore = finalScore.ToString ();
-		string strHighScore = "my score :" + strScore + "!";
 		HandleFontSize ();		
 	}
 
@@ -73,7 +70,7 @@ public class FinalScoreDisplay : MonoBehaviour {
 	}	
 
 	void HandleFontSize () {
-		aspectRatio = (float)Screen.height / (float)Screen.width;
+		aspectRatio = (float)Screen.height / Screen.width;
         //round to two digits
 		aspectRatio = System.Math.Round(aspectRatio, 2);
 		

@@ -50,7 +50,7 @@ public class TapToJump : MonoBehaviour {
 	
 		// Height over width rounded to two places; 1024x768 gives 1.33, the only ratio that gets
 		// the wider -4.2 boundary.
-		aspectRatio = (float)Screen.height / (float)Screen.width;
+		aspectRatio = (float)Screen.height / Screen.width;
     	aspectRatio = Math.Round(aspectRatio, 2);
 		
 		if (aspectRatio == 1.33){
@@ -163,7 +163,7 @@ public class TapToJump : MonoBehaviour {
 		// Leaving past the left edge moves the player to about -boundaryDistance - 0.2; with -3.8
 		// that is x = 3.6, just inside the right edge.
 		if(transform.position.x < boundaryDistance - 0.1){
-			transform.position += new Vector3(-transform.position.x + - boundaryDistance - 0.2f ,0 ,0);
+			transform.position += new Vector3(-transform.position.x - boundaryDistance - 0.2f ,0 ,0);
 			
 			
 		}
